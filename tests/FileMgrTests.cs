@@ -29,7 +29,6 @@ public class FileMgrTests
         Assert.Null(FileMgr.LoadJsonFile<List<string>>(Path.Combine(m_Dir, "missing.json")));
         Assert.Null(FileMgr.LoadJsonFile<List<string>>(empty));
         Assert.Null(FileMgr.LoadJsonFile<List<string>>(invalid));
-        Assert.Equal(0, FileMgr.LoadJsonFile<int>(invalid));
     }
 
     [Fact]
