@@ -36,7 +36,7 @@ public class FileMgr
         try
         {
             // Missing parent directories are created before writing.
-            string directoryName = Path.GetDirectoryName(iPath);
+            string directoryName = Path.GetDirectoryName(Path.GetFullPath(iPath));
             if (!Directory.Exists(directoryName))
                 Directory.CreateDirectory(directoryName);
 

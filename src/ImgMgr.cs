@@ -131,9 +131,10 @@ internal class ImgMgr
     /// </summary>
     public int GetProgressBarWidth()
     {
-        if (GetImg(ImgNo.PROGRESS_BAR_B) != null)
+        Image img = GetImg(ImgNo.PROGRESS_BAR_B);
+        if (img != null)
         {
-            return GetImg(ImgNo.PROGRESS_BAR_B).Width;
+            using (img) return img.Width;
         }
         return 0;
     }

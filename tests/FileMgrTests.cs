@@ -18,6 +18,18 @@ public class FileMgrTests
     }
 
     [Fact]
+    public void SaveJsonFile_BareFileName_WritesIntoCurrentFolder()
+    {
+        Directory.CreateDirectory(m_Dir);
+        Directory.SetCurrentDirectory(m_Dir);
+        List<string> names = new List<string> { "game.exe" };
+
+        FileMgr.SaveJsonFile("list.json", names);
+
+        Assert.Equal(names, FileMgr.LoadJsonFile<List<string>>(Path.Combine(m_Dir, "list.json")));
+    }
+
+    [Fact]
     public void LoadJsonFile_MissingEmptyOrInvalid_ReturnsDefault()
     {
         Directory.CreateDirectory(m_Dir);
