@@ -19,16 +19,16 @@ public class FileMgr
             return;
         }
 
-        string str;
+        string json;
         try
         {
-            str = JsonConvert.SerializeObject(iData, iFormatting);
+            json = JsonConvert.SerializeObject(iData, iFormatting);
         }
         catch (Exception ex)
         {
             Console.WriteLine(
                 "[Error] SaveJsonFile SerializeObject failed. Path:{0}",
-                (object)iPath);
+                iPath);
             Console.WriteLine(ex.ToString());
             return;
         }
@@ -43,14 +43,14 @@ public class FileMgr
             // StreamWriter overwrites any existing file.
             using (StreamWriter streamWriter = new StreamWriter(iPath))
             {
-                streamWriter.Write(str);
+                streamWriter.Write(json);
                 streamWriter.Flush();
             }
         }
         catch (Exception ex)
         {
             Console.WriteLine("[Error] SaveJsonFile failed. Path:{0} ",
-                (object)iPath);
+                iPath);
             Console.WriteLine(ex.ToString());
         }
     }
@@ -63,21 +63,21 @@ public class FileMgr
     {
         try
         {
-            string input = (string)null;
+            string json = null;
             if (!File.Exists(iPath))
             {
-                Console.WriteLine("[Error] LoadJsonFile Info: File not found Path:{0}", (object)iPath);
+                Console.WriteLine("[Error] LoadJsonFile Info: File not found Path:{0}", iPath);
                 return default(T);
             }
             using (StreamReader streamReader = new StreamReader(iPath))
-                input = streamReader.ReadToEnd();
-            if (!string.IsNullOrEmpty(input))
-                return JsonConvert.DeserializeObject<T>(input);
+                json = streamReader.ReadToEnd();
+            if (!string.IsNullOrEmpty(json))
+                return JsonConvert.DeserializeObject<T>(json);
             return default(T);
         }
         catch (Exception ex)
         {
-            Console.WriteLine("[Error] LoadJsonFile Path:{0}", (object)iPath);
+            Console.WriteLine("[Error] LoadJsonFile Path:{0}", iPath);
             Console.WriteLine(ex.ToString());
             return default(T);
         }
