@@ -83,11 +83,11 @@ internal class ImgMgr
         }
     }
 
-    public Image GetImg(ImgNo _iImgNo)
+    public Image GetImg(ImgNo iImgNo)
     {
         // The indexer throws KeyNotFoundException for a key not registered for this process. For
         // example, PROGRESS_BAR_A is registered only in the FTP updater.
-        string imgName = m_ImgPathDic[_iImgNo];
+        string imgName = m_ImgPathDic[iImgNo];
         Image img = null;
         if (File.Exists(ProgramMgr.AppPath + imgName))
         {
@@ -114,8 +114,6 @@ internal class ImgMgr
         if (File.Exists(ProgramMgr.AppPath + m_LogoIconPath))
         {
             iconImg = new Icon(ProgramMgr.AppPath + m_LogoIconPath);
-
-            if (iconImg != null) return iconImg;
         }
         else
         {
