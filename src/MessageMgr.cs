@@ -53,8 +53,7 @@ internal class MessageMgr
     /// </summary>
     public static void ShowMessage(ErrorCode iErrorCode, string iAddStr = null)
     {
-        MessageBoxButtons messageButton = MessageBoxButtons.OK;
-        DialogResult dialogResult = MessageBox.Show(m_errorMessage[(int)iErrorCode] + iAddStr, m_Caption, messageButton, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+        MessageBox.Show(m_errorMessage[(int)iErrorCode] + iAddStr, m_Caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
     }
 
     public static string GetMessage(ShowMessage iShowMessage)
@@ -69,8 +68,7 @@ internal class MessageMgr
 
     public static void ShowWebNavigateErrMsg(WebNavigateErrCode iErrorCode)
     {
-        MessageBoxButtons messageButton = MessageBoxButtons.OK;
         // Element 0 is the suffix appended to every web navigation error.
-        DialogResult dialogResult = MessageBox.Show(m_WebNavigateErrMessage[(int)iErrorCode] + m_WebNavigateErrMessage[0], m_WebCaption, messageButton, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+        MessageBox.Show(m_WebNavigateErrMessage[(int)iErrorCode] + m_WebNavigateErrMessage[0], m_WebCaption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
     }
 }
