@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Windows.Forms;
 
 /// <summary>
 /// Maps ImgNo keys to image files under ProgramMgr.AppPath. Which keys exist depends on which

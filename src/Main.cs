@@ -1,10 +1,3 @@
-using System.Net.NetworkInformation;
-using System.Security.Cryptography;
-using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
-using System.Diagnostics.CodeAnalysis;
-using Newtonsoft.Json;
-
 public enum ShowMessage
 {
     UPDATE_COMPLETED,
